@@ -46,10 +46,10 @@ public class Scoree : MonoBehaviour
         }
     }
 
-    private void OnTriggerEnter(Collider WheelHit)
+    private void OnTriggerEnter(Collider other)
     {
         Debug.Log("OnTriggerEnter() was called");
-        if (WheelHit.tag == "score")
+        if (other.tag == "score")
         {
             Debug.Log("Other object is a coin");
             myScore--;
@@ -59,7 +59,7 @@ public class Scoree : MonoBehaviour
         }
 
         Debug.Log("OnTriggerEnter() was called");
-        if (WheelHit.tag == "Meta")
+        if (other.tag == "Meta")
         {
             Debug.Log("Other object is a coin");
             score--;
